@@ -195,7 +195,7 @@ public class GamePlay : MonoBehaviour {
 		AudioListener.volume = 1;
 		((RCCCarControllerV2)steer.GetComponent<RCCCarControllerV2>()).enabled =true;
 
-		if (PlayerPrefs.GetString ("musicStatus") == "OFF" ) {
+		if (PlayerPrefs.GetString ("musicStatus") == "ON" || PlayerPrefs.GetString ("musicStatus") == string.Empty) {
 			CanvasMusic.GetComponent<AudioSource> ().enabled = true;
 		}
 		if(Application.platform==RuntimePlatform.Android){

@@ -181,8 +181,8 @@ public class MenuUI : MonoBehaviour {
 	}
 
 	public void musicController(){
-		// An unset key takes the first branch here, so the first press stores ON.
-		if (PlayerPrefs.GetString ("musicStatus") == "OFF" || PlayerPrefs.GetString ("musicStatus") == string.Empty ) {
+		// An unset key counts as ON and takes the second branch, so the first press stores OFF.
+		if (PlayerPrefs.GetString ("musicStatus") == "OFF") {
 			PlayerPrefs.SetString ("musicStatus", "ON");
 			musicbtn.GetComponent<Image> ().sprite = music_on;
 			MusicController.GetComponent<AudioSource> ().enabled = true;

@@ -167,7 +167,6 @@ public class StoreManager : MonoBehaviour {
 			Application.LoadLevel ("LevelSelection");
 		}
 		PlayerPrefs.SetInt ("SelectedTruck", index);
-		Application.LoadLevel ("LevelSelection");
 	}
 
 	public void goBack()
