@@ -68,10 +68,11 @@ namespace UnityEngine
 		/// </summary>
 		public static void LoadLevel (string name)
 		{
-			if (Host.IndexOf (name) < 0)
+			int index = Host.IndexOf (name);
+			if (index < 0)
 				Debug.Log ("Scene '" + name + "' is not in the build's scene list");
 			else
-				LoadLevel (Host.IndexOf (name));
+				LoadLevel (index);
 		}
 
 		public static void LoadLevel (int index)
