@@ -45,7 +45,6 @@ namespace UnityEngine
 			loaded = index;
 			Debug.Log ("[scene " + Scenes[index].name + " loaded]");
 			Scenes[index].build ();
-			Awaken ();
 			Frame ();
 		}
 
