@@ -12,8 +12,8 @@ public class Playerrespawn : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		curentSpawnPoint = spawnPoints[0];
 		spawnPoints = GameObject.FindGameObjectsWithTag ("Respawn");
+		curentSpawnPoint = spawnPoints[0];
 	}
 	
 	// Update is called once per frame
@@ -37,13 +37,13 @@ public class Playerrespawn : MonoBehaviour {
 					currentMinDistance = currentDistance;	
 					curentSpawnPoint = spawnPoints[i];
 				}
-				if(i == spawnPoints.Length - 1)
-				{
+			}
+			if(i == spawnPoints.Length - 1)
+			{
 				respawnPosition = new Vector3(curentSpawnPoint.transform.position.x, curentSpawnPoint.transform.position.y + 1f, curentSpawnPoint.transform.position.z);
 				playerCar.transform.localPosition = curentSpawnPoint.transform.localPosition;
 				playerCar.transform.localRotation = curentSpawnPoint.transform.localRotation;
 				rotation = Quaternion.Euler(curentSpawnPoint.transform.localRotation.x, curentSpawnPoint.transform.localRotation.y, curentSpawnPoint.transform.localRotation.z);
-				}
 			}
 		}
 	}

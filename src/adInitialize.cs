@@ -152,7 +152,7 @@ public class adInitialize : MonoBehaviour
     }
     public void bundleFromURL() {
         Application.OpenURL(
-            "https://play.google.com/store/search?q&hl=en" + Application.bundleIdentifier);
+            "https://play.google.com/store/search?q=" + Application.bundleIdentifier + "&hl=en");
     }
     public void showUnityAD()
     {

@@ -51,6 +51,6 @@ public class AdsTests : Play {
 	[Fact]
 	public void BundleFromURLOpensTheStoreSearch () {
 		Open ("Menu", "click bundleFromURL");
-		Assert.Contains ("device: opens https://play.google.com/store/search?q&hl=en" + Application.bundleIdentifier, Printed);
+		Assert.Contains ("device: opens https://play.google.com/store/search?q=" + Application.bundleIdentifier + "&hl=en", Printed);
 	}
 }

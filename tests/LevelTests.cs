@@ -168,4 +168,12 @@ public class LevelTests : Play {
 		Do ("click respon");
 		Assert.Equal (new Vector3 (checkpoint.x + 3, checkpoint.y + 3, checkpoint.z + 4), Find ("PlayerTank").transform.position);
 	}
+
+	[Fact]
+	public void RespawnWithOneCheckpointGoesThere () {
+		Open ("Level1", "click OK", "move 0 1690 150");
+		Get<Playerrespawn> ("respawn").spawnPoints = new[] { Find ("checkpoint1") };
+		Do ("click Respawn");
+		Assert.Equal (Find ("checkpoint1").transform.position, Find ("PlayerTank").transform.position);
+	}
 }
