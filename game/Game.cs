@@ -123,7 +123,6 @@ public static class Game {
 		opponents.car2 = Opponent ("car2");
 		GameObject respawn = new GameObject ("respawn");
 		Playerrespawn points = respawn.AddComponent<Playerrespawn> ();
-		points.spawnPoints = new GameObject[0];
 		Checkpoint ("checkpoint1", height, 20);
 		Checkpoint ("checkpoint2", height, 200);
 		points.playerCar = vehicle;
