@@ -35,7 +35,7 @@ public class GamePlay : MonoBehaviour {
 			PlayerTank.GetComponent<RCCCarControllerV2>().useAccelerometerForSteer = false;
 			PlayerTank.GetComponent<RCCCarControllerV2>().steeringWheelControl = true;
 		}
-			((RCCCarControllerV2)steer.GetComponent<RCCCarControllerV2>()).enabled =false;
+			steer.GetComponent<RCCCarControllerV2>().enabled =false;
 		lvlFail = false;
 		lvlComplete=false;
 		Time.timeScale = 0;
@@ -92,12 +92,12 @@ public class GamePlay : MonoBehaviour {
 			Failed ();
 		}
 		// The fall height limit differs per scene. lvlFail makes the height check fire only once.
-		if (Application.loadedLevelName.ToString().Equals ("Level8")) {
+		if (Application.loadedLevelName.Equals ("Level8")) {
 			if (this.gameObject.transform.position.y < 2820 && lvlFail == false) {
 				lvlFail = true;
 				Failed ();
 			}
-		} else if (Application.loadedLevelName.ToString ().Equals ("Level9") || Application.loadedLevelName.ToString ().Equals ("Level10")) {
+		} else if (Application.loadedLevelName.Equals ("Level9") || Application.loadedLevelName.Equals ("Level10")) {
 			if (this.gameObject.transform.position.y < 2880 && lvlFail == false) {
 				lvlFail = true;
 				Failed ();
@@ -138,7 +138,7 @@ public class GamePlay : MonoBehaviour {
 		failPnl.SetActive(true);
 		gamePnl.SetActive(false);
 
-			((RCCCarControllerV2)steer.GetComponent<RCCCarControllerV2>()).enabled =false;
+			steer.GetComponent<RCCCarControllerV2>().enabled =false;
 		Time.timeScale = 0;
 	
 		// An unset key reads as empty and counts as ON.
@@ -173,7 +173,7 @@ public class GamePlay : MonoBehaviour {
 		gamePnl.SetActive (false);
 		pausePnl.SetActive (true);
 		Time.timeScale = 0f;
-		((RCCCarControllerV2)steer.GetComponent<RCCCarControllerV2>()).enabled =false;
+		steer.GetComponent<RCCCarControllerV2>().enabled =false;
 		if (PlayerPrefs.GetString ("musicStatus") == "ON" || PlayerPrefs.GetString ("musicStatus") == string.Empty) {
 			CanvasMusic.GetComponent<AudioSource> ().enabled = false;
 		} 
@@ -193,7 +193,7 @@ public class GamePlay : MonoBehaviour {
 		pausePnl.SetActive (false);
 		gamePnl.SetActive (true);
 		AudioListener.volume = 1;
-		((RCCCarControllerV2)steer.GetComponent<RCCCarControllerV2>()).enabled =true;
+		steer.GetComponent<RCCCarControllerV2>().enabled =true;
 
 		if (PlayerPrefs.GetString ("musicStatus") == "ON" || PlayerPrefs.GetString ("musicStatus") == string.Empty) {
 			CanvasMusic.GetComponent<AudioSource> ().enabled = true;
@@ -220,7 +220,7 @@ public class GamePlay : MonoBehaviour {
 			completePnl.SetActive (true);
 			gamePnl.SetActive (false);
 			cashtext.text = totalCash.ToString();
-			((RCCCarControllerV2)steer.GetComponent<RCCCarControllerV2>()).enabled =false;
+			steer.GetComponent<RCCCarControllerV2>().enabled =false;
 			Time.timeScale = 0;
 			// Unlocks the next level by its key name. Finishing Level10 unlocks nothing.
 			switch (Application.loadedLevelName) {
@@ -331,7 +331,7 @@ public class GamePlay : MonoBehaviour {
 		objectivePnl.SetActive (false);
 		gamePnl.SetActive (true);
 		Time.timeScale = 1;
-		((RCCCarControllerV2)steer.GetComponent<RCCCarControllerV2>()).enabled =true;
+		steer.GetComponent<RCCCarControllerV2>().enabled =true;
 
 	}
 }
