@@ -284,38 +284,38 @@ public class GamePlay : MonoBehaviour {
 	public void LevelReward(){	
 		// A missing cash key reads as 0. Scenes other than Level1 to Level10 pay nothing. For
 		// example, 1500 saved plus a totalCash of 500 stores 2000.
-		int a = PlayerPrefs.GetInt ("cash");
+		int cash = PlayerPrefs.GetInt ("cash");
 		if (Application.loadedLevelName == "Level1") {		
-			PlayerPrefs.SetInt ("cash", a + totalCash);
+			PlayerPrefs.SetInt ("cash", cash + totalCash);
 
 		} else if (Application.loadedLevelName == "Level2") {			
-			PlayerPrefs.SetInt ("cash", a + totalCash);
+			PlayerPrefs.SetInt ("cash", cash + totalCash);
 
 		} else if (Application.loadedLevelName == "Level3") {			
-			PlayerPrefs.SetInt ("cash", a  + totalCash);
+			PlayerPrefs.SetInt ("cash", cash  + totalCash);
 
 		} else if (Application.loadedLevelName == "Level4") {		
-			PlayerPrefs.SetInt ("cash",a +  totalCash);
+			PlayerPrefs.SetInt ("cash",cash +  totalCash);
 
 		} else if (Application.loadedLevelName == "Level5") {			
-			PlayerPrefs.SetInt ("cash",a + totalCash);		
+			PlayerPrefs.SetInt ("cash",cash + totalCash);		
 
 		}  else if (Application.loadedLevelName == "Level6") {			
-			PlayerPrefs.SetInt ("cash", a + totalCash);
+			PlayerPrefs.SetInt ("cash", cash + totalCash);
 
 
 		} else if (Application.loadedLevelName == "Level7") {
 			
-			PlayerPrefs.SetInt ("cash", a + totalCash);
+			PlayerPrefs.SetInt ("cash", cash + totalCash);
 
 		} else if (Application.loadedLevelName == "Level8") {			
-			PlayerPrefs.SetInt ("cash", a + totalCash);
+			PlayerPrefs.SetInt ("cash", cash + totalCash);
 
 		} else if (Application.loadedLevelName == "Level9") {			
-			PlayerPrefs.SetInt ("cash",a +  totalCash);
+			PlayerPrefs.SetInt ("cash",cash +  totalCash);
 
 		} else if (Application.loadedLevelName == "Level10") {			
-			PlayerPrefs.SetInt ("cash",a +  totalCash);	
+			PlayerPrefs.SetInt ("cash",cash +  totalCash);	
 		} 
 	}
 
