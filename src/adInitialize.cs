@@ -119,10 +119,9 @@ public class adInitialize : MonoBehaviour
     }
     public void playStoreInstalled()
     {
-        bool t = IsAppInstalled("com.android.vending");
         // bool.ToString gives "True" or "False", so the text reads "True: found" or "False:
         // found".
-        stateText.text = t +": found";
+        stateText.text = IsAppInstalled("com.android.vending") +": found";
     }
     /// <summary>
     /// Counts the package as installed only if Android returns a launch intent for it. A package
@@ -130,9 +129,9 @@ public class adInitialize : MonoBehaviour
     /// </summary>
     public bool IsAppInstalled(string bundleID)
     {
-    AndroidJavaClass up = new AndroidJavaClass("com.unity3d.player.UnityPlayer"); 
-    AndroidJavaObject ca = up.GetStatic<AndroidJavaObject>("currentActivity"); 
-    AndroidJavaObject packageManager = ca.Call<AndroidJavaObject>("getPackageManager");
+    AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"); 
+    AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"); 
+    AndroidJavaObject packageManager = currentActivity.Call<AndroidJavaObject>("getPackageManager");
         Debug.Log(" ********LaunchOtherApp ");
     // Stays null if the call throws, so a failed lookup is logged and returns false.
     AndroidJavaObject launchIntent = null;
