@@ -171,9 +171,8 @@ public static class Game {
 		return opponent;
 	}
 
-	static GameObject Checkpoint (string name, float height, float z) {
+	static void Checkpoint (string name, float height, float z) {
 		GameObject checkpoint = new GameObject (name) { tag = "Respawn" };
 		checkpoint.transform.position = new Vector3 (0, height, z);
-		return checkpoint;
 	}
 }
